@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public class CalculateAngle : MonoBehaviour {
+
+	public static float getAngle(Vector3 form, Vector3 to)
+    {  
+      Vector3 temPointA =  Vector3.zero;
+      temPointA.x = to.x;
+      // The right-angle corner takes to's x and form's y, so the legs are dy and dx.
+      temPointA.y =form.y;//纠正坐标，以点a为顶点  
+      float aSide = to.y - temPointA.y;//计算对边长  
+      float bSide = temPointA.x - form.x;//计算临边长  
+      float tan = aSide / bSide;//计算tan值  
+      // Atan gives -90 to 90 degrees, e.g. (0,0) to (1,1) gives 45.
+      return radToDegree(Mathf.Atan(tan) );  
+  
+    } 
+    /// <summary>  
+    /// 弧度转角度  
+    /// </summary>
+    public static float radToDegree(float radius)  
+    {  
+       return radius * 180f / Mathf.PI;  
+    }  
+}
