@@ -11,8 +11,8 @@ public class CalculateAngle : MonoBehaviour {
       float aSide = to.y - temPointA.y;//计算对边长  
       float bSide = temPointA.x - form.x;//计算临边长  
       float tan = aSide / bSide;//计算tan值  
-      // Atan gives -90 to 90 degrees, e.g. (0,0) to (1,1) gives 45.
-      return radToDegree(Mathf.Atan(tan) );  
+      // Atan2 gives -180 to 180 degrees, e.g. (0,0) to (1,1) gives 45, to (-1,-1) gives -135; equal points give 0.
+      return radToDegree(Mathf.Atan2(aSide, bSide) );  
   
     } 
     /// <summary>  

@@ -45,8 +45,8 @@ public static class Mathf
 {
     public const float PI = (float)System.Math.PI;
 
-    public static float Atan(float f)
+    public static float Atan2(float y, float x)
     {
-        return (float)System.Math.Atan(f);
+        return (float)System.Math.Atan2(y, x);
     }
 }

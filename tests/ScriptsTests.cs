@@ -22,6 +22,8 @@ public class ScriptsTests
     [InlineData(1f, 1f, 45f)]
     [InlineData(1f, -1f, -45f)]
     [InlineData(0f, 1f, 90f)]
+    [InlineData(-1f, -1f, -135f)]
+    [InlineData(0f, 0f, 0f)]
     public void AngleIsInDegrees(float x, float y, float degrees)
     {
         Assert.Equal(degrees, CalculateAngle.getAngle(new Vector3(2f, 3f, 0f), new Vector3(2f + x, 3f + y, 0f)), 3);
