@@ -10,7 +10,6 @@ public class CalculateAngle : MonoBehaviour {
       temPointA.y =form.y;//纠正坐标，以点a为顶点  
       float aSide = to.y - temPointA.y;//计算对边长  
       float bSide = temPointA.x - form.x;//计算临边长  
-      float tan = aSide / bSide;//计算tan值  
       // Atan2 gives -180 to 180 degrees, e.g. (0,0) to (1,1) gives 45, to (-1,-1) gives -135; equal points give 0.
       return radToDegree(Mathf.Atan2(aSide, bSide) );  
   
