@@ -17,8 +17,8 @@ public class CalculateAngle : MonoBehaviour {
     /// <summary>  
     /// 弧度转角度  
     /// </summary>
-    public static float radToDegree(float radius)  
+    public static float radToDegree(float radians)  
     {  
-       return radius * 180f / Mathf.PI;  
+       return radians * 180f / Mathf.PI;  
     }  
 }
